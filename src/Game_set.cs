@@ -14,6 +14,7 @@ public class Game_set : MonoBehaviour {
 	void Start () {
 		AudioListener.volume = 0.5f;
 		sd.value =0.5f;
+		LoadSound();
 	}
 	private void LoadSound(){
 		if(!PlayerPrefs.HasKey("GameSound")){

@@ -32,6 +32,7 @@ public class Runner_Jump : MonoBehaviour {
 		if(jump){
 			rigidbody2D.AddForce(new Vector2(0,300));
 			jump = false;
+			is_inland = false;
 		}
 
 		if(is_inland){
