@@ -51,10 +51,10 @@ namespace UnityEngine {
 		}
 
 		static Rigidbody2D Body (Component component) {
-			for (Transform t = component.transform; t != null; t = t.parent)
-				if (t.GetComponent<Rigidbody2D>() != null)
-					return t.GetComponent<Rigidbody2D>();
-			return null;
+			Rigidbody2D body = null;
+			for (Transform t = component.transform; body == null && t != null; t = t.parent)
+				body = t.GetComponent<Rigidbody2D>();
+			return body;
 		}
 
 		/// <summary>Hits an enabled collider of an active object whose layer is in the mask.</summary>
