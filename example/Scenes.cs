@@ -61,11 +61,12 @@ public static class Scenes {
 		Button("BillBoard_Close", billBoard, billBoard, "close");
 
 		GameObject setGame = Obj("SetGame_panel");
-		Game_set set = setGame.AddComponent<Game_set>();
+		// Game_set names its panel (selefobj), and it loads the saved volume at launch, so it isn't on that hidden panel.
+		Game_set set = Obj("Game_set").AddComponent<Game_set>();
 		set.selefobj = setGame;
-		set.thiscount = Button("Volume", setGame, setGame, "Sound_Click");
+		set.thiscount = Button("Volume", setGame, set.gameObject, "Sound_Click");
 		set.thiscount.AddComponent<UISlider>();
-		Button("SetGame_Close", setGame, setGame, "SetGame_Eixt");
+		Button("SetGame_Close", setGame, set.gameObject, "SetGame_Eixt");
 
 		GameObject shop = Shop("Shop_panel");
 		GameObject loading = Obj("LoadGame_panel");

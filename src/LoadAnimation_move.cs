@@ -18,4 +18,7 @@ public class LoadAnimation_move : MonoBehaviour {
 			transform.localPosition  =  new Vector2(-200,0);
 		}
 	}
+	void OnDisable(){
+		transform.localPosition  =  new Vector2(-200,0);
+	}
 }

@@ -62,7 +62,7 @@ public class Runner_attKiller : MonoBehaviour {
 			if(Time.time-startatttime>1.5f){
 				AttBox.SetActive(false);
 				ThisAnim.SetTrigger("Isatt_torun");
-				IsAtted=true;
+				IsAtted=false;
 				if(close_once){
 					Runner_Attribute.IS_dash=false;
 					close_once=false;

@@ -27,7 +27,7 @@ public class money_fly_toplayer : MonoBehaviour {
 		if(Runner_Attribute.Attract_money){
 
 			if(!Money_fly_isok){
-				if(target.position.x-transform.position.x<20 ||target.position.x-transform.position.x>-20){
+				if(target.position.x-transform.position.x<20 &&target.position.x-transform.position.x>-20){
 					auto_towards_target();
 				}
 			}

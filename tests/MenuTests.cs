@@ -50,9 +50,9 @@ public class MenuTests : Play {
 		Assert.False(Obj("SetGame_panel").activeSelf);
 		Do("click Exit");
 		Launch();
+		Assert.Equal(0.8f, AudioListener.volume);
 		Do("click Settings");
 		Assert.Equal(0.8f, Get<UISlider>("Volume").value);
-		Assert.Equal(0.8f, AudioListener.volume);
 	}
 
 	[Fact]
