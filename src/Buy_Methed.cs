@@ -20,7 +20,6 @@ public class Buy_Methed : MonoBehaviour {
 
 	public void IsBuyOk(int buyitem_indexs){
         int needMoney = PlayerPrefs.GetInt("MoneyNum");
-        int needLifetimes = PlayerPrefs.GetInt("ReliveTimes");
         switch (buyitem_indexs)
         {
             case 0:

@@ -8,7 +8,7 @@ public class JifeiControl : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		for(int i =0;i<buttonslist.Length;i++){
-			lablelist[i] = buttonslist[i].gameObject.transform.FindChild(ImgName).transform.FindChild(labelName).GetComponent<UILabel>();
+			lablelist[i] = buttonslist[i].transform.FindChild(ImgName).FindChild(labelName).GetComponent<UILabel>();
 			lablelist[i].text = Buy_Methed.Bylist[i+1].ToString();
 			buttonEvet[i] = buttonslist[i].GetComponent<UIButtonMessage>();
 			buttonEvet[i].target = gameObject;

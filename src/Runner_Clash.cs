@@ -26,13 +26,13 @@ public class Runner_Clash : MonoBehaviour {
 	void OnCollisionEnter2D(Collision2D cs) {
 		//遍历全部场景角色碰到
 	
-		if(!Runner_Attribute.IS_dash && !Runner_Attribute.Is_ByKilling && cs.gameObject.tag.ToString()=="Killer" && !Runner_Attribute.Is_ByKilling){
+		if(!Runner_Attribute.IS_dash && !Runner_Attribute.Is_ByKilling && cs.gameObject.tag=="Killer"){
 			cll.byKill();
 
 		}
 		if(Runner_Attribute.IS_dash){
 
-			if(cs.gameObject.tag.ToString()=="Killer" || cs.gameObject.tag.ToString()=="specail"){
+			if(cs.gameObject.tag=="Killer" || cs.gameObject.tag=="specail"){
 				//死敌我方
 				cs.gameObject.SetActive(false);
 			}

@@ -20,13 +20,13 @@ public class Runner_Collision : MonoBehaviour {
 
 	void OnCollisionEnter2D(Collision2D cs){
 		if(Runner_Attribute.IS_dash){
-			if(cs.gameObject.tag.ToString()=="Killer" || cs.gameObject.tag.ToString()=="special"){
+			if(cs.gameObject.tag=="Killer" || cs.gameObject.tag=="special"){
 				Play_allsoumd.Instance.ALsound_DashDONG();
 				cs.gameObject.SetActive(false);
 			}
 
 		}else{
-			if(cs.gameObject.tag.ToString()=="Killer" && !Runner_Attribute.Is_ByKilling){
+			if(cs.gameObject.tag=="Killer" && !Runner_Attribute.Is_ByKilling){
 				byKill ();
 			}
 		}

@@ -23,7 +23,6 @@ public class Runner_attKiller : MonoBehaviour {
 		IsStart=false;
 		IsAtted=false;
 		startatttime=Time.time;
-		IsStart=false;
 		ShowGifOnce=false;
 		close_once=false;
 

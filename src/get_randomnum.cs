@@ -14,8 +14,6 @@ public class get_randomnum : MonoBehaviour {
 	/// Unity's integer Random.Range excludes the upper bound, so (0,8) yields 0 to 7.
 	/// </summary>
 	public static int get_number_random(int small,int max_null){
-		
-		int randomnum=Random.Range(small,max_null);
-		return randomnum;
+		return Random.Range(small,max_null);
 	}
 }
