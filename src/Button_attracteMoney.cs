@@ -21,10 +21,10 @@ public class Button_attracteMoney : MonoBehaviour {
 	/// 点击按钮，开始使金币吸过来
 	void Click_toAttaructMoney(){
 		// Read before the state checks, but only spent when alive and not paused.
-		int MyNum=PlayerPrefs.GetInt("AttractMoneyTimes");
+		int AttractTimes=PlayerPrefs.GetInt("AttractMoneyTimes");
 		if(!Runner_Attribute.Runner_is_dealth && !Runner_Attribute.Game_is_stop){
-			if(MyNum>0){
-				PlayerPrefs.SetInt("AttractMoneyTimes",MyNum-1);
+			if(AttractTimes>0){
+				PlayerPrefs.SetInt("AttractMoneyTimes",AttractTimes-1);
 				PlayerPrefs.Save();
 				ISstart=true;
 				Runner_Attribute.Attract_money=true;

@@ -19,36 +19,36 @@ public class Buy_Methed : MonoBehaviour {
 
 
 	public void IsBuyOk(int buyitem_indexs){
-        int needMoney = PlayerPrefs.GetInt("MoneyNum");
+        int moneyNum = PlayerPrefs.GetInt("MoneyNum");
         switch (buyitem_indexs)
         {
             case 0:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[1]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[1]);
                 PlayerPrefs.SetInt("IsBuy01", 11);
                 break;
             case 1:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[2]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[2]);
                 break;
             case 2:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[3]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[3]);
                 break;
             case 3:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[4]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[4]);
                 break;
             case 4:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[5]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[5]);
                 break;
             case 5:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[6]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[6]);
                 break;
             case 6:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[7]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[7]);
                 break;
             case 7:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[8]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[8]);
                 break;
             case 8:
-                PlayerPrefs.SetInt("MoneyNum", needMoney + Bylist[9]);
+                PlayerPrefs.SetInt("MoneyNum", moneyNum + Bylist[9]);
                 break;
         }
         PlayerPrefs.Save();

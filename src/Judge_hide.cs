@@ -12,10 +12,10 @@ public class Judge_hide : MonoBehaviour {
 	public GameObject Bb_pannl;
 	public GameObject Shop_pannl;
 	public GameObject GmLoad_pannl;
-	public static Judge_hide Inistade;
+	public static Judge_hide Instance;
 	// Use this for initialization
 	void Start () {
-	Inistade = this;
+	Instance = this;
 	}
 	
 	// Update is called once per frame

@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class Life_line : MonoBehaviour {
 	public GameObject Life_num;
-	private UIPanel  thistext ;
+	private UIPanel  lifePanel ;
 	// Use this for initialization
 	void Start () {
-		thistext=Life_num.GetComponent<UIPanel>();
+		lifePanel=Life_num.GetComponent<UIPanel>();
 	}
 	
 	// Update is called once per frame
@@ -18,16 +18,16 @@ public class Life_line : MonoBehaviour {
 	void Cos_length(){
 		switch(Runner_Attribute.Runner_LifeNum){
 		case 3:
-			thistext.clipOffset=new Vector2(260,0);
+			lifePanel.clipOffset=new Vector2(260,0);
 			break;
 		case 2:
-			thistext.clipOffset=new Vector2(170,0);
+			lifePanel.clipOffset=new Vector2(170,0);
 			break;
 		case 1:
-			thistext.clipOffset=new Vector2(80,0);
+			lifePanel.clipOffset=new Vector2(80,0);
 			break;
 		case 0:
-			thistext.clipOffset=new Vector2(-10,0);
+			lifePanel.clipOffset=new Vector2(-10,0);
 			break;
 
 		}

@@ -11,8 +11,8 @@ public class Main_menu_script : MonoBehaviour {
 	private float Click_time;
 	// Use this for initialization
 	void Start () {
-		int xt = PlayerPrefs.GetInt("MenuLoadTimes");
-		PlayerPrefs.SetInt("MenuLoadTimes",xt+1);
+		int loadTimes = PlayerPrefs.GetInt("MenuLoadTimes");
+		PlayerPrefs.SetInt("MenuLoadTimes",loadTimes+1);
 		PlayerPrefs.Save();
 	}
 
@@ -39,19 +39,19 @@ public class Main_menu_script : MonoBehaviour {
 	}
 
 	void Main_menu_startGame(){
-		Judge_hide.Inistade.HideAllBT();
+		Judge_hide.Instance.HideAllBT();
 		IsClick_tostart = true;
 	}
 	void Main_menu_BillBorad(){
-		Judge_hide.Inistade.HideAllBT();
+		Judge_hide.Instance.HideAllBT();
 		billBord_panel.SetActive(true);
 	}
 	void Main_menu_gameshop(){
-		Judge_hide.Inistade.HideAllBT();
+		Judge_hide.Instance.HideAllBT();
 		gameshop_panel.SetActive(true);
 	}
 	void Main_menu_setGame(){
-		Judge_hide.Inistade.HideAllBT();
+		Judge_hide.Instance.HideAllBT();
 		setgame_panel.SetActive(true);
 	}
 	void Main_menu_Exit(){

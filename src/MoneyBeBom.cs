@@ -85,9 +85,9 @@ public class MoneyBeBom : MonoBehaviour {
 	}
 	void Run_0_CollisionMoney(){
 		//播放声响之前要找到物体//
-		GameObject mya=GameObject.Find("Box_AddCamera");
+		GameObject soundobj=GameObject.Find("Box_AddCamera");
 		//金币碰撞效果//
-		mya.GetComponent<Play_allsoumd>().ALsound_moneydomp();
+		soundobj.GetComponent<Play_allsoumd>().ALsound_moneydomp();
 		renderer.enabled=false;//让金币隐藏//
 		this.gameObject.collider2D.enabled=false;//让金币碰撞体暂时消失//
 		// The coin goes back to its resting spot hidden and without a collider until recycled, so

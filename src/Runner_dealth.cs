@@ -13,13 +13,13 @@ public class Runner_dealth : MonoBehaviour {
 	public UILabel Relivetime_label;  //复活次数,描述
 	public UILabel ZDF_numLabel ;     //总得分
 	public UILabel Higest_NumLabel;     //最高分
-	public static Runner_dealth Inistace;
+	public static Runner_dealth Instance;
 
 
 	// Use this for initialization
 	void Start () {
 		This_usermovescript =Runner.GetComponent<user_move>();
-		Inistace=this;
+		Instance=this;
 	}
 	
 	// Update is called once per frame
@@ -66,14 +66,14 @@ public class Runner_dealth : MonoBehaviour {
 	void reLive(){
 		// A revive places the runner 1 unit behind the camera, restores 3 lives, spends one revive
 		// and grants one fly use before starting flight.
-		int MyNum=PlayerPrefs.GetInt("ReliveTimes");
+		int ReliveTimes=PlayerPrefs.GetInt("ReliveTimes");
 		//减去一次复活
 		if(Runner_Attribute.Runner_is_dealth){
 			
-			if(MyNum>0){
+			if(ReliveTimes>0){
 				Run_0_object.transform.position=new Vector2(Cameraobj.transform.position.x-1,Cameraobj.transform.position.y);
 				Runner_Attribute.Runner_LifeNum=3;
-				PlayerPrefs.SetInt("ReliveTimes",MyNum-1);//减1
+				PlayerPrefs.SetInt("ReliveTimes",ReliveTimes-1);//减1
 				int FlyTimes=PlayerPrefs.GetInt("FlyTimes");
 				PlayerPrefs.SetInt("FlyTimes",FlyTimes+1);
 				Runner_Attribute.Game_is_stop=false;

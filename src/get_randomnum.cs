@@ -13,7 +13,7 @@ public class get_randomnum : MonoBehaviour {
 	/// <summary>
 	/// Unity's integer Random.Range excludes the upper bound, so (0,8) yields 0 to 7.
 	/// </summary>
-	public static int get_number_random(int small,int max_null){
-		return Random.Range(small,max_null);
+	public static int get_number_random(int small,int max){
+		return Random.Range(small,max);
 	}
 }

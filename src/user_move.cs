@@ -95,13 +95,13 @@ public class user_move : MonoBehaviour {
 	}
 	//-----------------------------------------------------------
 	public void Runner_fly_contorl(){
-		int FlyBUlet = PlayerPrefs.GetInt("FlyTimes");
+		int FlyTimes = PlayerPrefs.GetInt("FlyTimes");
 		if(!IS_Runner_fly  && !Runner_is_dash ){
-			if(FlyBUlet>0){
+			if(FlyTimes>0){
 				Play_allsoumd.Instance.ALsound_buttonClick();
 				Runner_Attribute.Is_ByKilling = false;
 				IS_Runner_fly = true;
-				PlayerPrefs.SetInt("FlyTimes",FlyBUlet-1);
+				PlayerPrefs.SetInt("FlyTimes",FlyTimes-1);
 				PlayerPrefs.Save();
 			}else{
 				Game_shop.instance.ShowTell();
